@@ -36,9 +36,9 @@ namespace BeldaTec {
             [HarmonyPrefix]
             static void Prefix(Player __instance, ref bool jump) {
                 if (__instance.IsRiding() && jump) {
-                    Sadle tamus = (__instance.m_doodadController as Sadle);
-                    if (tamus != null) {
-                        tamus.m_monsterAI.m_character.Jump(false);
+                    Sadle saddle = __instance.m_doodadController as Sadle;
+                    if (saddle != null) {
+                        saddle.m_monsterAI.m_character.Jump(false);
                         // Clearing jump after forwarding it keeps the rider from jumping in the
                         // same call as the mount.
                         jump = false;
