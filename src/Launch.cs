@@ -2,7 +2,6 @@ using BepInEx;
 using BepInEx.Configuration;
 using HarmonyLib;
 using UnityEngine;
-using static BeldaTec.Launch;
 
 namespace BeldaTec {
     [BepInPlugin(PluginGUID, PluginName, PluginVersion)]
